@@ -53,6 +53,7 @@ internal unsafe partial class Module1
     [FixedAddressValueType]
     internal static void* ManagedLockHandle;
 
+#if MIXED_MODE
     [SecurityCritical]
     [SuppressUnmanagedCodeSecurity]
     [DllImport("KERNEL32.dll", EntryPoint = "DecodePointer")]
@@ -952,6 +953,7 @@ internal unsafe partial class Module1
     [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
     [MethodImpl(MethodImplOptions.Unmanaged)]
     internal static extern void terminate();
+#endif
 
     internal static char* CopyChars(char* _First1, char* _First2, ulong _Count)
     {
