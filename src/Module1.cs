@@ -3250,14 +3250,14 @@ internal unsafe partial class Module1
     /// </summary>
     internal static int quelmode(sbyte codeascii)
     {
-        if (codeascii == 9 || codeascii == 10 || codeascii == 13 || (codeascii >= 32 && codeascii <= 126))
-        {
-            return 900;
-        }
-
         if ((byte)(codeascii + 208) <= 9u)
         {
             return 902;
+        }
+
+        if (codeascii == 9 || codeascii == 10 || codeascii == 13 || (codeascii >= 32 && codeascii <= 126))
+        {
+            return 900;
         }
 
         return 901;
