@@ -7,13 +7,6 @@ using Xunit;
 /// </summary>
 public unsafe class DataTests
 {
-    private static std.bc Wide(string text)
-    {
-        std.bc value = default;
-        value.Value = text;
-        return value;
-    }
-
     [Fact]
     public void DatesCompare()
     {
@@ -41,7 +34,7 @@ public unsafe class DataTests
             File.WriteAllText(file, "data");
             TELDARAFileRefEx source = default;
             TELDARAFileRef target = default;
-            std.bc path = Wide(file);
+            std.bc path = TextTests.Wide(file);
             Assert.True(Module1.SetPath(&source._Ref, &path));
             path.Value = Path.Combine(folder, "missing.txt");
             Assert.False(Module1.SetPath(&target, &path));
@@ -49,8 +42,8 @@ public unsafe class DataTests
             std.bc none = default;
             path.Value = folder;
             Module1.SetPath(&source._Ref, &path);
-            std.bc sourceName = Wide("a.txt");
-            std.bc copyName = Wide("b.txt");
+            std.bc sourceName = TextTests.Wide("a.txt");
+            std.bc copyName = TextTests.Wide("b.txt");
             Assert.False(Module1.TransferTo(&source, &target, &sourceName, &copyName));
             Module1.SetPath(&target, &path);
             Assert.True(Module1.TransferTo(&source, &target, &sourceName, &copyName));

@@ -5,7 +5,7 @@ using Xunit;
 /// </summary>
 public unsafe class TextTests
 {
-    private static std.bc Wide(string text)
+    internal static std.bc Wide(string text)
     {
         std.bc value = default;
         value.Value = text;
