@@ -8,6 +8,8 @@ using System.Threading;
 
 internal struct HINSTANCE__ { }
 
+internal struct _SECURITY_ATTRIBUTES { }
+
 internal unsafe partial class Module1
 {
     /// <summary>
@@ -25,7 +27,7 @@ internal unsafe partial class Module1
         return (void*)((nuint)Ptr ^ PointerCookie);
     }
 
-    internal static void* CreateMutexW(void* attributes, int initialOwner, char* name)
+    internal static void* CreateMutexW(_SECURITY_ATTRIBUTES* attributes, int initialOwner, char* name)
     {
         Mutex mutex = new Mutex(initialOwner != 0, name == null ? null : new string(name));
         return GCHandle.ToIntPtr(GCHandle.Alloc(mutex)).ToPointer();
