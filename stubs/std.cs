@@ -497,9 +497,12 @@ internal unsafe partial class Module1
         b->_Ptr = std.Vector.Insert(a, _Where._Ptr, _Val, _Val + 1, &std.bc.CopyConstruct);
     }
 
+    /// <summary>
+    /// Emplacing a copy is inserting it.
+    /// </summary>
     internal static void vck(std.LayoutBlock32K* a, std.oh* b, std.nx _Where, std.bc* _Val)
     {
-        b->_Ptr = std.Vector.Insert(a, _Where._Ptr, _Val, _Val + 1, &std.bc.CopyConstruct);
+        vcj(a, b, _Where, _Val);
     }
 
     internal static void vdf(std.LayoutBlock32K* a, std.nx _Where, std.nx _First, std.nx _Last, std.forward_iterator_tag tag)
