@@ -103,7 +103,7 @@ internal unsafe partial class Module1
         AllocHandle(&input, new FileStream(source, FileMode.Open, FileAccess.Read));
         try
         {
-            AllocHandle(&output, new FileStream(target, FileMode.Create, FileAccess.Write));
+            AllocHandle(&output, new FileStream(target, FileMode.Create, FileAccess.Write, FileShare.None));
             try
             {
                 GetTarget(&input).CopyTo(GetTarget(&output));

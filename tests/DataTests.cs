@@ -62,6 +62,9 @@ public unsafe class DataTests
             File.WriteAllText(Path.Combine(sub, "c.txt"), "more");
             path.Value = sub;
             Module1.SetPath(&source._Ref, &path);
+            Assert.False(Module1.TransferTo(&source, &target, &sourceName, &none));
+            Assert.False(Module1.TransferToWithFlag(&source, &target, &sourceName, &none));
+            Assert.Equal("data", File.ReadAllText(Path.Combine(sub, "a.txt")));
             path.Value = Path.Combine(folder, "moved");
             Module1.SetPath(&target, &path);
             Assert.True(Module1.TransferToWithFlag(&source, &target, &none, &none));
